@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using IronPython.Hosting;
 using Microsoft.Scripting.Hosting;
@@ -16,19 +15,6 @@ namespace MetaNote
 {
     public partial class MainForm : Form
     {
-        #region Static methods
-        #region Import
-        [DllImport("user32.dll")]
-        private static extern int SendMessage(
-            IntPtr hwnd,
-            int msg,
-            IntPtr wParam,
-            ref TCHITTESTINFO lParam
-        );
-
-        #endregion
-        #endregion
-        private const int TCM_HITTEST = 0x130D; // Hit test a tab
         private ScriptEngine m_engine = null;
         private ScriptScope m_scope = null;
 
@@ -79,6 +65,7 @@ namespace MetaNote
             if (newDocument.Open((sender as ToolStripItem).Text))
             {
                 CurrentDocument = newDocument;
+                SetTitles(CurrentDocument);
             }
         }
 
@@ -93,6 +80,7 @@ namespace MetaNote
             if (newDocument.Open(this))
             {
                 CurrentDocument = newDocument;
+                SetTitles(CurrentDocument);
             }
         }
 
@@ -426,6 +414,7 @@ namespace MetaNote
             macro.SourceCode = sourceCode;
             macro.Key = key;
             macro.Title = e.Name;
+            macro.Image = e.Image;
 
             m_macros.AddReplace(key, macro);
             try
@@ -536,7 +525,7 @@ namespace MetaNote
 
         private void tabControl_Selected(object sender, TabControlEventArgs e)
         {
-            if (tabControl.TabPages.Count == 0) return;
+            if (tabControl.TabPages.Count == 0 || tabControl.SelectedTab.Controls.Count == 0) return;
             SimpleTextBox txt = tabControl.SelectedTab.Controls[0] as SimpleTextBox;
             if (txt != null)
             {
@@ -605,10 +594,9 @@ namespace MetaNote
         {
             if (e.Button == MouseButtons.Middle)
             {
-                TCHITTESTINFO hti = new TCHITTESTINFO(e.X, e.Y);
-                TabPage tabPage = tabControl.TabPages[
-                                  SendMessage(tabControl.Handle, TCM_HITTEST, IntPtr.Zero, ref hti)
-                                  ];
+                int index = 0;
+                while (index < tabControl.TabCount && !tabControl.GetTabRect(index).Contains(e.Location)) index++;
+                TabPage tabPage = tabControl.TabPages[index];
                 if (ConfirmDocumentClosing(tabPage))
                 {
                     CloseDocument(tabPage);
@@ -635,6 +623,7 @@ namespace MetaNote
                 HighlightButton(new Guid());
             }
             tabControl.TabPages.Remove(tabPage);
+            tabControl_Selected(tabControl, null);
         }
 
         private bool ConfirmDocumentClosing(TabPage tabPage)
@@ -876,6 +865,11 @@ namespace MetaNote
             }
         }
 
+        private void EditMenuMacro(Guid guid)
+        {
+            EditToolbarMacro(guid);
+        }
+
         private void toolbarContextMenu_Opening(object sender, CancelEventArgs e)
         {
 
@@ -894,27 +888,6 @@ namespace MetaNote
         private void closeOtherDocumentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ShowTodo("Close other documents (from context menu)");
-        }
-
-        private struct TCHITTESTINFO
-        {
-            public Point pt;
-            public TCHITTESTFLAGS flags;
-
-            public TCHITTESTINFO(int x, int y)
-            {
-                pt = new Point(x, y);
-                flags = TCHITTESTFLAGS.TCHT_ONITEM;
-            }
-        }
-
-        [Flags]
-        private enum TCHITTESTFLAGS : int
-        {
-            TCHT_NOWHERE = 1,
-            TCHT_ONITEMICON = 2,
-            TCHT_ONITEMLABEL = 4,
-            TCHT_ONITEM = 6,
         }
     }
 }

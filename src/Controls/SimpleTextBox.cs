@@ -9,6 +9,7 @@ namespace MetaNote.Controls
     {
         private Stack<string> undoStack = new Stack<string>();
         private Stack<string> redoStack = new Stack<string>();
+        private string lastText = string.Empty;
 
         private bool UndoInProgress = false;
         private bool RedoInProgress = false;
@@ -44,12 +45,13 @@ namespace MetaNote.Controls
             base.OnTextChanged(e);
             if (!UndoInProgress)
             {
-                undoStack.Push(this.Text);
+                undoStack.Push(lastText);
                 if (!RedoInProgress)
                 {
                     redoStack.Clear();
                 }
             }
+            lastText = this.Text;
         }
 
         public bool CanUndo

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Xml.Serialization;
 using IronPython.Hosting;
 using Microsoft.Scripting.Hosting;
@@ -106,12 +108,31 @@ namespace MetaNote.Model
         internal void Compile(ScriptEngine engine)
         {
             CompiledScript = engine.CreateScriptSourceFromString(SourceCode,Microsoft.Scripting.SourceCodeKind.SingleStatement);
+            CompiledScript.Compile();
             IsCompiled = true;
         }
     }
 
     public class MacroButton : Macro
     {
+        [System.Xml.Serialization.XmlIgnore()]
         public Image Image { get; set; }
+
+        /// <summary>
+        /// Wrapper that keeps the Image as PNG bytes in XML
+        /// </summary>
+        public byte[] ImagePng
+        {
+            get
+            {
+                if (Image == null) return null;
+                using (MemoryStream stream = new MemoryStream())
+                {
+                    Image.Save(stream, ImageFormat.Png);
+                    return stream.ToArray();
+                }
+            }
+            set { Image = value == null ? null : Image.FromStream(new MemoryStream(value)); }
+        }
     }
 }
