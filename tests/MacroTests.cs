@@ -1,0 +1,132 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MetaNote.Controls;
+using Xunit;
+
+namespace MetaNote.Tests
+{
+    public class MacroTests
+    {
+        private const string Upper = "txt.SelectedText = txt.SelectedText.upper()";
+
+        private static Button PanelButton(Editor editor, string text)
+        {
+            return Editor.All<Button>(editor.Tabs.SelectedTab.Controls.OfType<CodeEditPanel>().Single()).Single(b => b.Text == text);
+        }
+
+        private static void SaveMacro(Editor editor, string title)
+        {
+            Editor.All<TextBox>(editor.Tabs.SelectedTab.Controls.OfType<CodeEditPanel>().Single()).Single().Text = title;
+            PanelButton(editor, "Save").PerformClick();
+        }
+
+        private static ToolStripItem ToolbarButton(Editor editor, string text)
+        {
+            return editor.Get<ToolStrip>("mainToolStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+        }
+
+        /// <summary>Runs the macro on a new document "hello world" with "world" selected.</summary>
+        private static string RunOnHelloWorld(Editor editor, ToolStripItem macro)
+        {
+            editor.Click("newToolStripMenuItem");
+            editor.TextBox.Text = "hello world";
+            editor.TextBox.Select(6, 5);
+            macro.PerformClick();
+            return editor.TextBox.Text;
+        }
+
+        [Fact]
+        public void ToolbarMacroIsAddedSavedAndRun()
+        {
+            using (Editor editor = Editor.Start())
+            {
+                editor.Click("addButtonToolStripMenuItem");
+                Assert.Equal(Upper, editor.TextBox.Text);
+                ToolStripItem button = ToolbarButton(editor, "(new)");
+
+                SaveMacro(editor, "Upper");
+
+                Assert.Equal("Upper", button.Text);
+                Assert.Equal("hello WORLD", RunOnHelloWorld(editor, button));
+            }
+        }
+
+        [Fact]
+        public void MacroWithAPictureComesBackAfterARestart()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "metanote-tests");
+            string picture = Path.Combine(folder, "red.png");
+            using (Bitmap red = new Bitmap(16, 16))
+            {
+                red.SetPixel(0, 0, Color.Red);
+                red.Save(picture, ImageFormat.Png);
+            }
+            Editor editor = Editor.Start();
+            editor.Click("addButtonToolStripMenuItem");
+            editor.Then(Editor.ChooseFile(picture));
+            PanelButton(editor, "Picture...").PerformClick();
+            SaveMacro(editor, "Upper");
+            Assert.Equal(folder, Common.Settings.LastPicturePath);
+
+            using (editor = editor.Restart())
+            {
+                ToolStripItem button = ToolbarButton(editor, "Upper");
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)button.Image).GetPixel(0, 0).ToArgb());
+                Assert.Equal("hello WORLD", RunOnHelloWorld(editor, button));
+            }
+        }
+
+        [Fact]
+        public void MacroWithASyntaxErrorShowsTheCompileMessageAndKeepsItsName()
+        {
+            using (Editor editor = Editor.Start())
+            {
+                editor.Click("addButtonToolStripMenuItem");
+                editor.TextBox.Text = "txt.SelectedText = (";
+
+                SaveMacro(editor, "Broken");
+
+                Assert.StartsWith("A problem while compiling your macro", editor.Seen.Single());
+                ToolbarButton(editor, "(new)");
+            }
+        }
+
+        [Fact]
+        public void MenuMacroIsAddedRunAndComesBackInItsMenu()
+        {
+            Editor editor = Editor.Start();
+            ToolStripMenuItem file = editor.Get<ToolStripMenuItem>("fileToolStripMenuItem");
+            Editor.Raise(file, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Assert.Equal(Upper, editor.TextBox.Text);
+            Assert.Equal("(new)", file.DropDownItems[9].Text);
+
+            SaveMacro(editor, "MenuUpper");
+            Assert.Equal("hello WORLD", RunOnHelloWorld(editor, file.DropDownItems[9]));
+
+            editor.Then(Editor.Press(DialogResult.OK)); // leaves "hello WORLD" unsaved
+            using (editor = editor.Restart())
+            {
+                file = editor.Get<ToolStripMenuItem>("fileToolStripMenuItem");
+                Assert.Equal(10, file.DropDownItems.Count);
+                Assert.Equal("MenuUpper", file.DropDownItems[9].Text);
+                Assert.Equal("hello WORLD", RunOnHelloWorld(editor, file.DropDownItems[9]));
+            }
+        }
+
+        [Fact]
+        public void ClicksOnABuiltInItemSayItIsNotAMacro()
+        {
+            using (Editor editor = Editor.Start())
+            {
+                ToolStripMenuItem undo = editor.Get<ToolStripMenuItem>("undoToolStripMenuItem");
+                Editor.Raise(undo, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Editor.Raise(undo, "OnMouseDown", new MouseEventArgs(MouseButtons.Middle, 1, 0, 0, 0));
+
+                Assert.Equal(new[] { "You can't edit this button (it's not a user macro)", "You can't delete this button (it's not a user macro)" }, editor.Seen);
+            }
+        }
+    }
+}
