@@ -111,8 +111,13 @@ namespace MetaNote.Tests
                 answered.Add(dialog);
                 FieldInfo message = dialog.GetType().GetField("msgbox_text", Private);
                 Seen.Add(message != null ? (string)message.GetValue(dialog) : dialog.Text);
-                if (answers.Count > 0) answers.Dequeue()(dialog);
-                else dialog.Close();
+                // Answered after this tick: a dialog the answer opens gets the next tick.
+                Action<Form> answer = answers.Count > 0 ? answers.Dequeue() : f => f.Close();
+                dialog.BeginInvoke((MethodInvoker)delegate
+                {
+                    try { answer(dialog); }
+                    catch (Exception ex) { Seen.Add(ex.ToString()); dialog.Close(); }
+                });
             }
         }
 
