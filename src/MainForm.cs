@@ -622,6 +622,7 @@ namespace MetaNote
                 // Unhighlight
                 HighlightButton(new Guid());
             }
+            tabControl.Focus(); // under Mono a removed page that holds the focus looks for a tab past the end
             tabControl.TabPages.Remove(tabPage);
             tabControl_Selected(tabControl, null);
         }

@@ -34,6 +34,13 @@ namespace MetaNote.Tests
                 Assert.Equal("(untitled[1])|(untitled[3])", TabTexts(editor));
                 Assert.Same(editor.TextBox, editor.Current.CurrentTextBox);
                 Assert.Equal("MetaNote - " + editor.Tabs.SelectedTab.Text, editor.Form.Text);
+
+                editor.Tabs.SelectedIndex = 1;
+                editor.TextBox.Focus();
+                MiddleClick(editor, 1);
+
+                Assert.Equal("(untitled[1])", TabTexts(editor));
+                Assert.Equal("MetaNote - (untitled[1])", editor.Form.Text);
             }
         }
 
