@@ -12,14 +12,19 @@ namespace MetaNote.Tests
     {
         private const string Upper = "txt.SelectedText = txt.SelectedText.upper()";
 
+        private static CodeEditPanel Panel(Editor editor)
+        {
+            return editor.Tabs.SelectedTab.Controls.OfType<CodeEditPanel>().Single();
+        }
+
         private static Button PanelButton(Editor editor, string text)
         {
-            return Editor.All<Button>(editor.Tabs.SelectedTab.Controls.OfType<CodeEditPanel>().Single()).Single(b => b.Text == text);
+            return Editor.All<Button>(Panel(editor)).Single(b => b.Text == text);
         }
 
         private static void SaveMacro(Editor editor, string title)
         {
-            Editor.All<TextBox>(editor.Tabs.SelectedTab.Controls.OfType<CodeEditPanel>().Single()).Single().Text = title;
+            Editor.All<TextBox>(Panel(editor)).Single().Text = title;
             PanelButton(editor, "Save").PerformClick();
         }
 
