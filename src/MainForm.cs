@@ -624,6 +624,7 @@ namespace MetaNote
             }
             tabControl.Focus(); // under Mono a removed page that holds the focus looks for a tab past the end
             tabControl.TabPages.Remove(tabPage);
+            if (tabControl.SelectedTab != null) tabControl.SelectedTab.Show(); // Mono keeps the index but shows no page
             tabControl_Selected(tabControl, null);
         }
 
@@ -668,6 +669,7 @@ namespace MetaNote
                 foreach (Document document in m_documents.Values)
                 {
                     document.CurrentTextBox.Font = fd.Font;
+                    document.CurrentTextBox.Parent.PerformLayout(); // Mono shrinks the text box to one line
                 }
             }
         }

@@ -106,12 +106,14 @@ namespace MetaNote.Tests
         {
             Editor editor = Editor.Start();
             editor.Click("newToolStripMenuItem");
+            editor.Tabs.SelectedIndex = 0;
             editor.Then(dialog =>
             {
                 Editor.All<ListBox>(dialog).Single(l => l.Items.Contains("20")).SelectedItem = "20";
                 Editor.All<Button>(dialog).Single(b => b.Text == "OK").PerformClick();
             });
             editor.Click("fontsToolStripMenuItem");
+            Assert.Equal(editor.Tabs.SelectedTab.ClientSize, editor.TextBox.Size);
             editor.Click("newToolStripMenuItem");
             Assert.All(editor.Tabs.TabPages.Cast<TabPage>(), page => Assert.Equal(20, page.Controls[0].Font.SizeInPoints));
 

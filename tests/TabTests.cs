@@ -32,6 +32,7 @@ namespace MetaNote.Tests
                 MiddleClick(editor, 1);
 
                 Assert.Equal("(untitled[1])|(untitled[3])", TabTexts(editor));
+                Assert.True(editor.Tabs.SelectedTab.Visible);
                 Assert.Same(editor.TextBox, editor.Current.CurrentTextBox);
                 Assert.Equal("MetaNote - " + editor.Tabs.SelectedTab.Text, editor.Form.Text);
 
