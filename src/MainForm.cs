@@ -478,7 +478,8 @@ namespace MetaNote
                         ToolStripMenuItem itemWithDropDown = toolStrip.Items[ownerName] as ToolStripMenuItem;
                         if (itemWithDropDown != null)
                         {
-                            itemWithDropDown.DropDownItems.Insert(sequence, newItem);
+                            m_toolStripItemsWithMacros.Remove(codeKey);
+                            AddMenuItem(itemWithDropDown, name, codeKey, sequence).Image = image;
                         }
                         else
                         {
@@ -846,13 +847,15 @@ namespace MetaNote
             AddMenuItem(toolStripDropDownItem, startingTitle, CurrentDocument.Key, sequence);
         }
 
-        private void AddMenuItem(ToolStripDropDownItem toolStripDropDownItem,
+        private ToolStripItem AddMenuItem(ToolStripDropDownItem toolStripDropDownItem,
             string startingTitle, Guid guid, int seq)
         {
-            ToolStripItem newItem = new ToolStripButton(startingTitle, null, MacroButton_Click, guid.ToString());
+            ToolStripMenuItem newItem = new ToolStripMenuItem(startingTitle, null, MacroButton_Click, guid.ToString());
             newItem.Tag = guid;
+            AddEditHandler(newItem);
             toolStripDropDownItem.DropDownItems.Insert(seq, newItem);
             m_toolStripItemsWithMacros.Add(guid, newItem);
+            return newItem;
         }
 
         private void EditMenuMacro(ToolStripMenuItem toolStripMenuItem)

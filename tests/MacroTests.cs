@@ -33,6 +33,11 @@ namespace MetaNote.Tests
             return editor.Get<ToolStrip>("mainToolStrip").Items.Cast<ToolStripItem>().Single(i => i.Text == text);
         }
 
+        private static void MouseDown(ToolStripItem item, MouseButtons button)
+        {
+            Editor.Raise(item, "OnMouseDown", new MouseEventArgs(button, 1, 0, 0, 0));
+        }
+
         /// <summary>Runs the macro on a new document "hello world" with "world" selected.</summary>
         private static string RunOnHelloWorld(Editor editor, ToolStripItem macro)
         {
@@ -100,16 +105,18 @@ namespace MetaNote.Tests
         }
 
         [Fact]
-        public void MenuMacroIsAddedRunAndComesBackInItsMenu()
+        public void MenuMacroIsAddedRunEditedAndComesBackInItsMenu()
         {
             Editor editor = Editor.Start();
             ToolStripMenuItem file = editor.Get<ToolStripMenuItem>("fileToolStripMenuItem");
-            Editor.Raise(file, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            MouseDown(file, MouseButtons.Right);
             Assert.Equal(Upper, editor.TextBox.Text);
             Assert.Equal("(new)", file.DropDownItems[9].Text);
 
             SaveMacro(editor, "MenuUpper");
             Assert.Equal("hello WORLD", RunOnHelloWorld(editor, file.DropDownItems[9]));
+            MouseDown(file.DropDownItems[9], MouseButtons.Right);
+            Assert.Equal("MetaNote - MenuUpper", editor.Form.Text);
 
             editor.Then(Editor.Press(DialogResult.OK)); // leaves "hello WORLD" unsaved
             using (editor = editor.Restart())
@@ -118,6 +125,16 @@ namespace MetaNote.Tests
                 Assert.Equal(10, file.DropDownItems.Count);
                 Assert.Equal("MenuUpper", file.DropDownItems[9].Text);
                 Assert.Equal("hello WORLD", RunOnHelloWorld(editor, file.DropDownItems[9]));
+
+                MouseDown(file.DropDownItems[9], MouseButtons.Right);
+                Assert.Equal("MetaNote - MenuUpper", editor.Form.Text);
+                editor.TextBox.Text = "txt.SelectedText = txt.SelectedText[::-1]";
+                SaveMacro(editor, "MenuReverse");
+                Assert.Equal("MenuReverse", file.DropDownItems[9].Text);
+                Assert.Equal("hello dlrow", RunOnHelloWorld(editor, file.DropDownItems[9]));
+
+                MouseDown(file.DropDownItems[9], MouseButtons.Middle);
+                Assert.Equal(new[] { "MetaNote - this feature needs you" }, editor.Seen);
             }
         }
 
@@ -127,8 +144,8 @@ namespace MetaNote.Tests
             using (Editor editor = Editor.Start())
             {
                 ToolStripMenuItem undo = editor.Get<ToolStripMenuItem>("undoToolStripMenuItem");
-                Editor.Raise(undo, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-                Editor.Raise(undo, "OnMouseDown", new MouseEventArgs(MouseButtons.Middle, 1, 0, 0, 0));
+                MouseDown(undo, MouseButtons.Right);
+                MouseDown(undo, MouseButtons.Middle);
 
                 Assert.Equal(new[] { "You can't edit this button (it's not a user macro)", "You can't delete this button (it's not a user macro)" }, editor.Seen);
             }
