@@ -190,7 +190,7 @@ namespace MetaNote
                 throw new FileNotFoundException("File Not Found, hence can't deserialize into " + type.ToString(), xmlFileName);
             }
             var x = new System.Xml.Serialization.XmlSerializer(type);
-            using (var fs = new FileStream(xmlFileName, FileMode.Open))
+            using (var fs = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
             {
                 using (var reader = new XmlTextReader(fs))
                 {

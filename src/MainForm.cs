@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using IronPython.Hosting;
 using Microsoft.Scripting.Hosting;
@@ -331,7 +332,7 @@ namespace MetaNote
             m_engine = Python.CreateEngine();
             m_scope = m_engine.CreateScope();
 
-            foreach (Guid key in m_macros.Keys)
+            foreach (Guid key in m_macros.Keys.OrderBy(macroKey => m_macros[macroKey].Sequence))
             {
                 Macro macro = m_macros[key];
                 if (!macro.IsCompiled)
@@ -445,10 +446,10 @@ namespace MetaNote
                 m_macros[codeKey].OwnerName = owner.Name;
             }
             ToolStripMenuItem msItem = owner as ToolStripMenuItem;
-            int sequence = 0;
+            int sequence = owner.Owner.Items.IndexOf(owner);
             if (msItem != null)
             {
-                sequence = msItem.DropDownItems.Count - 1;
+                sequence = msItem.DropDownItems.IndexOf(toolStripItem);
             }
             m_macros[codeKey].Sequence = sequence;
             m_documents[codeKey].Title = name;
@@ -479,11 +480,11 @@ namespace MetaNote
                         if (itemWithDropDown != null)
                         {
                             m_toolStripItemsWithMacros.Remove(codeKey);
-                            AddMenuItem(itemWithDropDown, name, codeKey, sequence).Image = image;
+                            AddMenuItem(itemWithDropDown, name, codeKey, Math.Min(sequence, itemWithDropDown.DropDownItems.Count)).Image = image;
                         }
                         else
                         {
-                            toolStrip.Items.Insert(sequence, newItem);
+                            toolStrip.Items.Insert(Math.Min(sequence, toolStrip.Items.Count - 1), newItem);
                         }
                         return;
                     }
@@ -614,9 +615,9 @@ namespace MetaNote
                 CurrentDocument = null;
             }
             m_documents.Remove(key);
-            if (mainToolStrip.Items.ContainsKey(key.ToString()) && !m_macros.ContainsKey(key))
+            if (m_toolStripItemsWithMacros.ContainsKey(key) && !m_macros.ContainsKey(key))
             {
-                mainToolStrip.Items.RemoveByKey(key.ToString());
+                m_toolStripItemsWithMacros[key].Owner.Items.Remove(m_toolStripItemsWithMacros[key]);
             }
             else
             {

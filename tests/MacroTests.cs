@@ -56,6 +56,7 @@ namespace MetaNote.Tests
                 editor.Click("addButtonToolStripMenuItem");
                 Assert.Equal(Upper, editor.TextBox.Text);
                 ToolStripItem button = ToolbarButton(editor, "(new)");
+                editor.TextBox.Text = "selected = txt.SelectedText\r\ntxt.SelectedText = selected.upper()";
 
                 SaveMacro(editor, "Upper");
 
@@ -135,6 +136,35 @@ namespace MetaNote.Tests
 
                 MouseDown(file.DropDownItems[9], MouseButtons.Middle);
                 Assert.Equal(new[] { "MetaNote - this feature needs you" }, editor.Seen);
+
+                MouseDown(file, MouseButtons.Right);
+                editor.Then(Editor.Press(DialogResult.No));
+                TabTests.MiddleClick(editor, editor.Tabs.SelectedIndex);
+                Assert.Equal(10, file.DropDownItems.Count); // the item of a macro never saved goes with its tab
+                file.HideDropDown(); // under Mono the right click leaves the menu open
+            }
+        }
+
+        [Fact]
+        public void MacrosComeBackInTheOrderTheyStood()
+        {
+            Editor editor = Editor.Start();
+            ToolStripMenuItem file = editor.Get<ToolStripMenuItem>("fileToolStripMenuItem");
+            for (int button = 0; button < 4; button++) editor.Click("addButtonToolStripMenuItem");
+            for (int item = 0; item < 3; item++) MouseDown(file, MouseButtons.Right);
+            string[] titles = { null, "A", null, "B", "C", null, "M1", "M2" }; // those at null stay unsaved
+            foreach (int tab in new[] { 4, 1, 3, 6, 7 })
+            {
+                editor.Tabs.SelectedIndex = tab;
+                SaveMacro(editor, titles[tab]);
+            }
+
+            editor.Then(Editor.Press(DialogResult.OK));
+            using (editor = editor.Restart())
+            {
+                Assert.Equal(new[] { "A", "B", "C", "Meta" }, editor.Get<ToolStrip>("mainToolStrip").Items.Cast<ToolStripItem>().Select(i => i.Text));
+                file = editor.Get<ToolStripMenuItem>("fileToolStripMenuItem");
+                Assert.Equal(new[] { "M1", "M2" }, file.DropDownItems.Cast<ToolStripItem>().Skip(9).Select(i => i.Text));
             }
         }
 

@@ -7,7 +7,7 @@ namespace MetaNote.Tests
 {
     public class TabTests
     {
-        private static void MiddleClick(Editor editor, int tab)
+        internal static void MiddleClick(Editor editor, int tab)
         {
             Rectangle r = editor.Tabs.GetTabRect(tab);
             Editor.Raise(editor.Tabs, "OnMouseClick", new MouseEventArgs(MouseButtons.Middle, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));

@@ -99,13 +99,15 @@ namespace MetaNote.Model
         {
             #region Show save as dialog
             DialogResult rs = DialogResult.Cancel;
-            SaveFileDialog saveAs = new SaveFileDialog();
-            saveAs.Title = GetDialogTitle(TabName);
-            rs = saveAs.ShowDialog(that);
-            if (rs == DialogResult.OK)
+            using (SaveFileDialog saveAs = new SaveFileDialog())
             {
-                FileName = saveAs.FileName;
-                return Save();
+                saveAs.Title = GetDialogTitle(TabName);
+                rs = saveAs.ShowDialog(that);
+                if (rs == DialogResult.OK)
+                {
+                    FileName = saveAs.FileName;
+                    return Save();
+                }
             }
             return false;
             #endregion
@@ -141,14 +143,16 @@ namespace MetaNote.Model
         {
             #region Show open dialog
             DialogResult rs = DialogResult.Cancel;
-            OpenFileDialog open = new OpenFileDialog();
-            rs = open.ShowDialog(that);
-            if (rs == DialogResult.OK)
+            using (OpenFileDialog open = new OpenFileDialog())
             {
-                FileName = open.FileName;
-                return Open();
+                rs = open.ShowDialog(that);
+                if (rs == DialogResult.OK)
+                {
+                    FileName = open.FileName;
+                    return Open();
+                }
+                else return false;
             }
-            else return false;
             #endregion
         }
 

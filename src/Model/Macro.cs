@@ -107,7 +107,7 @@ namespace MetaNote.Model
 
         internal void Compile(ScriptEngine engine)
         {
-            CompiledScript = engine.CreateScriptSourceFromString(SourceCode,Microsoft.Scripting.SourceCodeKind.SingleStatement);
+            CompiledScript = engine.CreateScriptSourceFromString(SourceCode,Microsoft.Scripting.SourceCodeKind.Statements);
             CompiledScript.Compile();
             IsCompiled = true;
         }
