@@ -189,7 +189,7 @@ namespace MetaNote
             {
                 throw new FileNotFoundException("File Not Found, hence can't deserialize into " + type.ToString(), xmlFileName);
             }
-            var x = new System.Xml.Serialization.XmlSerializer(type);
+            var serializer = new System.Xml.Serialization.XmlSerializer(type);
             using (var fs = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
             {
                 using (var reader = new XmlTextReader(fs))
@@ -199,7 +199,7 @@ namespace MetaNote
                     reader.XmlResolver = null;
                     try
                     {
-                        return x.Deserialize(reader);
+                        return serializer.Deserialize(reader);
                     }
                     catch (Exception ex)
                     {
@@ -228,10 +228,10 @@ namespace MetaNote
             {
                 // The serializer is built from the runtime type, so the loader must ask for that
                 // same type to read the file back, for example Macro[] for macros.
-                XmlSerializer x = new XmlSerializer(obj.GetType());
+                XmlSerializer serializer = new XmlSerializer(obj.GetType());
                 using (TextWriter textWriter = new StreamWriter(fileName))
                 {
-                    x.Serialize(textWriter, obj);
+                    serializer.Serialize(textWriter, obj);
                 }
             }
             catch (Exception e)

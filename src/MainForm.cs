@@ -52,9 +52,9 @@ namespace MetaNote
         }
 
 
-        private void AddMenuItems(ToolStripMenuItem recentFilesToolStripMenuItem, HashSet<string> m_recentFiles)
+        private void AddMenuItems(ToolStripMenuItem recentFilesToolStripMenuItem, HashSet<string> recentFiles)
         {
-            foreach (string item in m_recentFiles)
+            foreach (string item in recentFiles)
             {
                 recentFilesToolStripMenuItem.DropDownItems.Add(item, null, recentFile_Click);
             }
@@ -290,9 +290,9 @@ namespace MetaNote
             AddButton(startingTitle, null, newDocument.Key, sequence, parentName, ownerName);
         }
 
-        private void AddCodeControls(Document codeDocument, SimpleTextBox txt1, string title)
+        private void AddCodeControls(Document codeDocument, SimpleTextBox textBox, string title)
         {
-            CodeEditPanel codeBox = new CodeEditPanel(txt1, title);
+            CodeEditPanel codeBox = new CodeEditPanel(textBox, title);
             codeBox.Dock = DockStyle.Bottom;
             codeBox.SaveCode += SaveCode;
             tabControl.TabPages[codeDocument.Key.ToString()].Controls.Add(codeBox);
@@ -306,19 +306,19 @@ namespace MetaNote
         {
             m_documents.Add(document.Key, document);
             tabControl.TabPages.Add(document.Key.ToString(), document.TabName);
-            SimpleTextBox txtBox1 = new SimpleTextBox();
-            txtBox1.Font = Common.Settings.Font;
-            txtBox1.Multiline = true;
-            txtBox1.ScrollBars = ScrollBars.Vertical;
-            txtBox1.Dock = DockStyle.Fill;
-            txtBox1.Tag = document.Key;
-            txtBox1.Text = document.Content;
-            tabControl.TabPages[document.Key.ToString()].Controls.Add(txtBox1);
+            SimpleTextBox textBox = new SimpleTextBox();
+            textBox.Font = Common.Settings.Font;
+            textBox.Multiline = true;
+            textBox.ScrollBars = ScrollBars.Vertical;
+            textBox.Dock = DockStyle.Fill;
+            textBox.Tag = document.Key;
+            textBox.Text = document.Content;
+            tabControl.TabPages[document.Key.ToString()].Controls.Add(textBox);
             tabControl.SelectedTab = tabControl.TabPages[document.Key.ToString()];
 
-            txtBox1.TextChanged += CurrentTextBox_TextChanged;
+            textBox.TextChanged += CurrentTextBox_TextChanged;
 
-            SetCurrentDocument(txtBox1);
+            SetCurrentDocument(textBox);
             return document;
         }
 
@@ -536,15 +536,15 @@ namespace MetaNote
             }
         }
 
-        private void SetCurrentDocument(SimpleTextBox txt1)
+        private void SetCurrentDocument(SimpleTextBox textBox)
         {
-            if (txt1 != null)
+            if (textBox != null)
             {
-                m_scope.SetVariable("txt", txt1);
+                m_scope.SetVariable("txt", textBox);
 
-                Guid key = (Guid)txt1.Tag;
+                Guid key = (Guid)textBox.Tag;
                 CurrentDocument = m_documents[key];
-                CurrentDocument.CurrentTextBox = txt1;
+                CurrentDocument.CurrentTextBox = textBox;
                 HighlightButton(key);
             }
         }
@@ -587,9 +587,9 @@ namespace MetaNote
             ShowTodo("Allow rearrange of buttons");
         }
 
-        private void ShowTodo(string p)
+        private void ShowTodo(string featureName)
         {
-            Common.ShowTodo(p);
+            Common.ShowTodo(featureName);
         }
 
         private void tabControl_MouseClick(object sender, MouseEventArgs e)
@@ -641,17 +641,17 @@ namespace MetaNote
             if (!m_documents[documentKey].IsDirty) return true;
             DialogResult result = MessageBox.Show("Save your work " + m_documents[documentKey].TabName + " ?", "MetaNote - confirm document closing",
               MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk);
-            bool OKtoClose = false;
+            bool okToClose = false;
             if (result == DialogResult.Yes)
             {
-                OKtoClose = m_documents[documentKey].Save(this);
+                okToClose = m_documents[documentKey].Save(this);
             }
             else if (result == DialogResult.No)
             {
-                OKtoClose = true;
+                okToClose = true;
             }
 
-            return OKtoClose;
+            return okToClose;
         }
 
         private void findToolStripMenuItem_Click(object sender, EventArgs e)
@@ -765,9 +765,9 @@ namespace MetaNote
             SetTitles(CurrentDocument);
         }
 
-        private HashSet<string> GetFileNames(Dictionary<Guid, Document> m_documents, HashSet<string> filenames)
+        private HashSet<string> GetFileNames(Dictionary<Guid, Document> documents, HashSet<string> filenames)
         {
-            foreach (Document item in m_documents.Values)
+            foreach (Document item in documents.Values)
             {
                 if (item.FileName != null && !filenames.Contains(item.FileName))
                 {

@@ -9,10 +9,10 @@ namespace MetaNote.Controls
         public SimpleTextBox TextBox { get; private set; }
         public Image Image { get; private set; }
 
-        public CodeSaveArgs(string name, SimpleTextBox txt1, Image image)
+        public CodeSaveArgs(string name, SimpleTextBox textBox, Image image)
         {
             this.Name = name;
-            this.TextBox = txt1;
+            this.TextBox = textBox;
             this.Image = image;
         }
 
