@@ -93,7 +93,7 @@ namespace MetaNote
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            CurrentDocument.Saveas(this);
+            CurrentDocument.SaveAs(this);
             SetTitles(CurrentDocument);
         }
 

@@ -43,12 +43,12 @@ namespace MetaNote
 
         private void linkAll_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            checkall(true);
+            CheckAll(true);
         }
 
         private void linkNone_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            checkall(false);
+            CheckAll(false);
         }
 
         private void linkToggle_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -60,7 +60,7 @@ namespace MetaNote
             }
         }
 
-        private void checkall(bool value)
+        private void CheckAll(bool value)
         {
             for (int i = 0; i < checkedListBox1.Items.Count; i++)
             {

@@ -95,7 +95,7 @@ namespace MetaNote.Model
             get { return seq; }
             private set { seq = value; }
         }
-        internal bool Saveas(Form that)
+        internal bool SaveAs(Form that)
         {
             #region Show save as dialog
             DialogResult rs = DialogResult.Cancel;
@@ -123,7 +123,7 @@ namespace MetaNote.Model
         {
             if (FileName == null)
             {
-                return Saveas(that);
+                return SaveAs(that);
             }
             return Save();
         }

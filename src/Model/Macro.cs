@@ -16,7 +16,7 @@ namespace MetaNote.Model
         private string m_title;
         private bool m_isCompiled;
         private ScriptSource m_compiledScript;
-        private Guid m_Key;
+        private Guid m_key;
         private int m_macroSequence;
         private string m_parentName;
         private string m_ownerName;
@@ -76,11 +76,11 @@ namespace MetaNote.Model
         {
             set
             {
-                m_Key = value;
+                m_key = value;
             }
             get
             {
-                return m_Key;
+                return m_key;
             }
         }
 
