@@ -98,7 +98,7 @@ namespace MetaNote
                     // find the file; if the file is missing or fails to load, this default is what
                     // is kept and returned.
                     m_Settings = new MetaNote.Model.Settings();
-                    string SettingsFileName = Path.Combine(m_Settings.UserFilePath, Common.settingsFileName); ;
+                    string SettingsFileName = Path.Combine(m_Settings.UserFilePath, Common.settingsFileName);
                     if (File.Exists(SettingsFileName))
                     {
                         try
@@ -170,14 +170,12 @@ namespace MetaNote
             }
 
             Dictionary<Guid,Macro> macroDictionary = new Dictionary<Guid, Macro>();
-            int offset = 0;
             // Every macro gets a fresh Guid key on each load, so keys held from an earlier session
             // never match the new ones.
             foreach (Macro m in macros)
             {
                 m.Key = Guid.NewGuid();
                 macroDictionary.Add(m.Key, m);
-                offset++;
             }
             return macroDictionary;
         }

@@ -221,7 +221,7 @@ namespace MetaNote
         private void editMacroToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripItem hitItem = FindItemAt(sender as ToolStripMenuItem);
-            if (hitItem != null && hitItem != null && hitItem.Tag != null)
+            if (hitItem != null && hitItem.Tag != null)
             {
                 EditToolbarMacro(hitItem);
             }
@@ -696,7 +696,7 @@ namespace MetaNote
         private void deleteToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             ToolStripItem hitItem = FindItemAt(sender as ToolStripMenuItem);
-            if (hitItem != null && hitItem != null && hitItem.Tag != null)
+            if (hitItem != null && hitItem.Tag != null)
             {
                 DeleteMacro(hitItem);
             }

@@ -88,7 +88,7 @@ namespace MetaNote.Model
         }
         int seq;
         /// <summary>
-        /// Sequence number for empty name (diplay only)
+        /// Sequence number for empty name (display only)
         /// </summary>
         public int Seq
         {
@@ -98,12 +98,10 @@ namespace MetaNote.Model
         internal bool SaveAs(Form that)
         {
             #region Show save as dialog
-            DialogResult rs = DialogResult.Cancel;
             using (SaveFileDialog saveAs = new SaveFileDialog())
             {
                 saveAs.Title = GetDialogTitle(TabName);
-                rs = saveAs.ShowDialog(that);
-                if (rs == DialogResult.OK)
+                if (saveAs.ShowDialog(that) == DialogResult.OK)
                 {
                     FileName = saveAs.FileName;
                     return Save();
@@ -130,10 +128,9 @@ namespace MetaNote.Model
 
         private bool Save()
         {
-            string s = CurrentTextBox.Text;
             using (StreamWriter fs = File.CreateText(FileName))
             {
-                fs.Write(s);
+                fs.Write(CurrentTextBox.Text);
             }
             IsDirty = false;
             return true;
@@ -142,11 +139,9 @@ namespace MetaNote.Model
         internal bool Open(MainForm that)
         {
             #region Show open dialog
-            DialogResult rs = DialogResult.Cancel;
             using (OpenFileDialog open = new OpenFileDialog())
             {
-                rs = open.ShowDialog(that);
-                if (rs == DialogResult.OK)
+                if (open.ShowDialog(that) == DialogResult.OK)
                 {
                     FileName = open.FileName;
                     return Open();
