@@ -553,7 +553,7 @@ namespace MetaNote
         {
             if (mainToolStrip.Items.Count >= sequence - 1 && mainToolStrip.Items[sequence] is ToolStripButton)
             {
-                HighlightButton((Guid)(mainToolStrip.Items[sequence] as ToolStripButton).Tag);
+                HighlightButton((Guid)mainToolStrip.Items[sequence].Tag);
             }
         }
 
