@@ -445,12 +445,7 @@ namespace MetaNote
                 m_macros[codeKey].ParentName = owner.GetCurrentParent().Name;
                 m_macros[codeKey].OwnerName = owner.Name;
             }
-            ToolStripMenuItem msItem = owner as ToolStripMenuItem;
-            int sequence = owner.Owner.Items.IndexOf(owner);
-            if (msItem != null)
-            {
-                sequence = msItem.DropDownItems.IndexOf(toolStripItem);
-            }
+            int sequence = toolStripItem.Owner.Items.IndexOf(toolStripItem);
             m_macros[codeKey].Sequence = sequence;
             m_documents[codeKey].Title = name;
             m_documents[codeKey].IsDirty = false;
