@@ -69,6 +69,7 @@ namespace MetaNote.Tests
         public void MacroWithAPictureComesBackAfterARestart()
         {
             string folder = Path.Combine(Path.GetTempPath(), "metanote-tests");
+            Directory.CreateDirectory(folder);
             string picture = Path.Combine(folder, "red.png");
             using (Bitmap red = new Bitmap(16, 16))
             {
